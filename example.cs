@@ -1,0 +1,2 @@
+#:project src/JScript.csproj
+System.Console.WriteLine(JScript.env(args[0]));
