@@ -13,34 +13,30 @@ public class JScript
     public static object env(object obj)
     {
         double size = 10;
-        object a = obj;
 
         // The cast relies on getTime boxing a double.
         double ak = (double)getTime();
         double bi = ak % size;
-        double bj = (ak - bi) / size;
         if (bi < 1) bi = 1;
         bi = ak % size;
         double af = ak % (size * size);
-        bj = (ak - af) / size;
-        bj = bj % size;
         // af ends as the tens digit and bi as the units digit of the timestamp. For a timestamp
         // ending in 47, bi is 7 and af is 4.
         af = (af - bi) / size;
-        string b = JSConvert.ToString(ak) + "";
+        string b = JSConvert.ToString(ak);
         // This returns an empty string when the timestamp has ten or fewer digits.
         string a_s = CharAt(b, size);
 
-        string ax = JSConvert.ToString(bi) + "" + JSConvert.ToString(af) + "" + a_s;
+        string ax = JSConvert.ToString(bi) + JSConvert.ToString(af) + a_s;
         double bf = JSConvert.ToNumber(ax);
 
-        double t = bf * JSConvert.ToNumber(a);
+        double t = bf * JSConvert.ToNumber(obj);
 
-        string az = JSConvert.ToString(t) + "";
+        string az = JSConvert.ToString(t);
         string ba = "";
 
         // This walks the product's text backwards, so a product of 1480 becomes "0841".
-        double i = (JSConvert.ToString(t) + "").Length - 1;
+        double i = az.Length - 1;
         while (i >= 0)
         {
             string q = CharAt(az, i);
