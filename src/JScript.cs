@@ -17,9 +17,12 @@ public class JScript
         // The cast relies on getTime boxing a double.
         double ak = (double)getTime();
         double bi = ak % size;
+        double bj = (ak - bi) / size;
         if (bi < 1) bi = 1;
         bi = ak % size;
         double af = ak % (size * size);
+        bj = (ak - af) / size;
+        bj = bj % size;
         // af ends as the tens digit and bi as the units digit of the timestamp. For a timestamp
         // ending in 47, bi is 7 and af is 4.
         af = (af - bi) / size;
