@@ -15,70 +15,70 @@ public class JScript
         double size = 10;
 
         // The cast relies on getTime boxing a double.
-        double ak = (double)getTime();
-        double bi = ak % size;
-        double bj = (ak - bi) / size;
-        if (bi < 1) bi = 1;
-        bi = ak % size;
-        double af = ak % (size * size);
-        bj = (ak - af) / size;
-        bj = bj % size;
-        // af ends as the tens digit and bi as the units digit of the timestamp. For a timestamp
-        // ending in 47, bi is 7 and af is 4.
-        af = (af - bi) / size;
-        string b = JSConvert.ToString(ak);
+        double time = (double)getTime();
+        double units = time % size;
+        double rest = (time - units) / size;
+        if (units < 1) units = 1;
+        units = time % size;
+        double tens = time % (size * size);
+        rest = (time - tens) / size;
+        rest = rest % size;
+        // tens ends as the tens digit and units as the units digit of the timestamp. For a
+        // timestamp ending in 47, units is 7 and tens is 4.
+        tens = (tens - units) / size;
+        string timeText = JSConvert.ToString(time);
         // This returns an empty string when the timestamp has ten or fewer digits.
-        string a_s = CharAt(b, size);
+        string hundreds = CharAt(timeText, size);
 
-        string ax = JSConvert.ToString(bi) + JSConvert.ToString(af) + a_s;
-        double bf = JSConvert.ToNumber(ax);
+        string reversedDigits = JSConvert.ToString(units) + JSConvert.ToString(tens) + hundreds;
+        double multiplier = JSConvert.ToNumber(reversedDigits);
 
-        double t = bf * JSConvert.ToNumber(obj);
+        double product = multiplier * JSConvert.ToNumber(obj);
 
-        string az = JSConvert.ToString(t);
-        string ba = "";
+        string productText = JSConvert.ToString(product);
+        string reversedProduct = "";
 
         // This walks the product's text backwards, so a product of 1480 becomes "0841".
-        double i = az.Length - 1;
+        double i = productText.Length - 1;
         while (i >= 0)
         {
-            string q = CharAt(az, i);
-            ba = ba + q;
+            string character = CharAt(productText, i);
+            reversedProduct = reversedProduct + character;
             i = i - 1;
         }
 
-        string fff = a_s + ba + JSConvert.ToString(af) + JSConvert.ToString(bi);
-        int x = fff.Length;
+        string token = hundreds + reversedProduct + JSConvert.ToString(tens) + JSConvert.ToString(units);
+        int tokenLength = token.Length;
 
-        double ay = 0;
-        string ay_c = "";
-        string ay_d = "";
-        ay = 0;
-        while (ay < x)
+        double position = 0;
+        string evenCharacters = "";
+        string oddCharacters = "";
+        position = 0;
+        while (position < tokenLength)
         {
-            ay_c = ay_c + CharAt(fff, ay);
-            ay = ay + 2;
+            evenCharacters = evenCharacters + CharAt(token, position);
+            position = position + 2;
             ++size;
         }
-        ay = 1;
-        while (ay < x)
+        position = 1;
+        while (position < tokenLength)
         {
-            ay_d = ay_d + CharAt(fff, ay);
-            ay = ay + 2;
+            oddCharacters = oddCharacters + CharAt(token, position);
+            position = position + 2;
         }
-        string ay_ = ay_c + ay_d;
-        ay_ = fff;
+        string result = evenCharacters + oddCharacters;
+        result = token;
 
-        double ac = 0;
-        string ad = "";
-        ac = 0;
-        while (ac < ay_.Length)
+        double index = 0;
+        string copy = "";
+        index = 0;
+        while (index < result.Length)
         {
-            ad = ad + CharAt(ay_, ac);
-            ++ac;
+            copy = copy + CharAt(result, index);
+            ++index;
         }
 
-        return ay_;
+        return result;
     }
 
     private static string CharAt(string text, double index)
